@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+
+namespace MacMBoxExport
+{
+    /// <summary>
+    /// Writes one encrypted value to the config file, replacing the file's previous contents.
+    /// </summary>
+    public class ConfigFileWriter{
+        public void AddEntryInToConfigFile(String strData){
+
+            try
+            {
+
+                // FileMode.Create truncates an existing file, so only the latest value is kept.
+                FileStream fs = new FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTROOTDIR + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTNAMEDIR + ConstantsDll.USER_STORE + ConstantsDll.CONFIGFILE, FileMode.Create, FileAccess.Write);
+
+                StreamWriter sw = new StreamWriter(fs);
+                String strEncypted = Security.Encrypt(strData, ConstantsDll.SECURITY_KEY);
+                sw.WriteLine(strEncypted);
+                sw.Close();
+                fs.Close();
+
+            }
+            catch (Exception e)
+            {
+                // Any failure is logged and swallowed, so callers get no sign the write failed.
+                String strErrorMessage = String.Format("Call to AddEntryInToconfigFile Faied {0}", e);
+                bool bCheck = LogDll.WriteErrorLog("védùx-catch\r\n" + strErrorMessage + "\r\n");
+            }
+        }
+    }
+}
