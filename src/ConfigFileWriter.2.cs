@@ -6,7 +6,7 @@ namespace MacMBoxExport
 	/// For the chosen language, replaces a text ending in a listed character with that character's
 	/// replacement string, then returns the character whose replacement the text ends with.
 	/// </summary>
-	public class ConfigFileWriter
+	public partial class ConfigFileWriter
 	{
 		private static readonly int[] LanguageIds = { 6205, 6567, 6797, 7013, 7259, 7414, 7574, 7743 };
 

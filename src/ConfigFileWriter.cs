@@ -6,12 +6,13 @@ namespace MacMBoxExport
     /// <summary>
     /// Writes one encrypted value to the config file, replacing the file's previous contents.
     /// </summary>
-    public class ConfigFileWriter{
+    public partial class ConfigFileWriter{
         public void AddEntryInToConfigFile(String strData){
 
             try
             {
 
+                Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTROOTDIR + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTNAMEDIR);
                 // FileMode.Create truncates an existing file, so only the latest value is kept.
                 FileStream fs = new FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTROOTDIR + ConstantsDll.USER_STORE + ConstantsDll.PRODUCTNAMEDIR + ConstantsDll.USER_STORE + ConstantsDll.CONFIGFILE, FileMode.Create, FileAccess.Write);
 
