@@ -21,7 +21,8 @@ namespace MacMBoxExport.Tests
         {
             ConfigFileWriter writer = new ConfigFileWriter();
             writer.AddEntryInToConfigFile("first");
-            writer.AddEntryInToConfigFile("second");
+            Assert.True(writer.AddEntryInToConfigFile("second"));
+            Assert.False(writer.AddEntryInToConfigFile(null));
 
             String[] lines = File.ReadAllLines(Path.Combine(strFolder, ConstantsDll.CONFIGFILE));
             Assert.Equal(new[] { Security.Encrypt("second", ConstantsDll.SECURITY_KEY) }, lines);
@@ -33,7 +34,7 @@ namespace MacMBoxExport.Tests
         {
             Directory.CreateDirectory(Path.Combine(strFolder, ConstantsDll.CONFIGFILE));
 
-            new ConfigFileWriter().AddEntryInToConfigFile("value");
+            Assert.False(new ConfigFileWriter().AddEntryInToConfigFile("value"));
 
             Assert.Contains("Call to AddEntryInToconfigFile Faied", File.ReadAllText(Path.Combine(strFolder, ConstantsDll.ERRORLOGFILE)));
         }
