@@ -3,8 +3,8 @@ using System;
 namespace MacMBoxExport
 {
 	/// <summary>
-	/// For the chosen language, replaces a text ending in a listed character with that character's
-	/// replacement string, then returns the character whose replacement the text ends with.
+	/// For the chosen language, replaces a text ending in a listed folder name with that name's
+	/// replacement string, then returns the folder name whose replacement the text ends with.
 	/// </summary>
 	public partial class ConfigFileWriter
 	{
@@ -14,7 +14,7 @@ namespace MacMBoxExport
 		/// Row order matches LanguageIds, and column i of every row pairs with ReplacementIds[i],
 		/// so each row must have nine entries.
 		/// </summary>
-		private static readonly int[][] CharacterIds =
+		private static readonly int[][] FolderNameIds =
 		{
 			new[] { 6216, 6278, 6310, 6346, 6378, 6430, 6478, 6508, 6530 },
 			new[] { 6580, 6617, 6654, 6681, 6702, 6735, 6752, 6773, 6786 },
@@ -40,10 +40,10 @@ namespace MacMBoxExport
 				{
 					continue;
 				}
-				int[] characters = CharacterIds[lang];
-				for (int i = 0; i < characters.Length; i++)
+				int[] folderNameIds = FolderNameIds[lang];
+				for (int i = 0; i < folderNameIds.Length; i++)
 				{
-					if (strText.EndsWith(ObfuscationLookups.Resources.GetString(characters[i])))
+					if (strText.EndsWith(ObfuscationLookups.Resources.GetString(folderNameIds[i])))
 					{
 						// The whole text is replaced, not just its ending, so the second loop
 						// always finds a match here.
@@ -51,13 +51,13 @@ namespace MacMBoxExport
 						break;
 					}
 				}
-				for (int i = 0; i < characters.Length; i++)
+				for (int i = 0; i < folderNameIds.Length; i++)
 				{
 					// Position 4 also accepts a second replacement string.
 					if (strText.ToLower().EndsWith(ObfuscationLookups.Resources.GetString(ReplacementIds[i]))
 						|| (i == AlternateReplacementIndex && strText.ToLower().EndsWith(ObfuscationLookups.Resources.GetString(AlternateReplacementId))))
 					{
-						strValue = ObfuscationLookups.Resources.GetString(characters[i]);
+						strValue = ObfuscationLookups.Resources.GetString(folderNameIds[i]);
 						break;
 					}
 				}
